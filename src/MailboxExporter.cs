@@ -18,9 +18,9 @@ namespace EPreExportDomain
 
 			// Only args[1] (mail root) and args[3] (admin user) shape the source folder, e.g.
 			// "D:\Mail" and "admin" give "D:\Mail\Users\admin".
-			string Path = String.Format("{0}\\Users\\{1}", args[1], args[3]);
+			string mailboxPath = String.Format("{0}\\Users\\{1}", args[1], args[3]);
 			string exportDataLocation = String.Format("{0}\\{1}", args[2], args[3]);
-			return IMAILPlugin.IMAILPlugin.ExportImportMailbox(Path, exportDataLocation);
+			return IMAILPlugin.IMAILPlugin.ExportImportMailbox(mailboxPath, exportDataLocation);
 		}
 	}
 
